@@ -1,0 +1,28 @@
+using System;
+
+namespace TaldaLia.Revit.SmartSheets.Classes
+{
+    public class StringEndNumber
+    {
+        public int Index { get; set; }
+        public string  Number { get; set; }
+        public int OriginalNumberLength {get;set;}
+
+        /// <summary>
+        /// Returns empty when the new number is already as wide as the original, or wider.
+        /// </summary>
+        public string GetStringToPad( int number)
+        {
+            var numberS = number.ToString();
+            var difference = OriginalNumberLength - numberS.Length;
+            if (difference == 1)
+                return "0";
+            // Any gap of two or more gives exactly two zeros, e.g. width 5, number 7 gives "00".
+            if (difference > 1)
+                return "00";
+            else
+                return "";
+        }
+
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace TaldaLia.CommonControls.LoadFamilies
+{
+    /// <summary>
+    /// Interaction logic for MultiSelectItemsControl.xaml
+    /// </summary>
+    public partial class MultiSelectItemsControl : UserControl
+    {
+        public MultiSelectItemsControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace TaldaLia.Revit.SmartTags.Views
+{
+    /// <summary>
+    /// Interaction logic for CommonSettings.xaml
+    /// </summary>
+    public partial class CommonSettings : UserControl
+    {
+        public CommonSettings()
+        {
+            // Loads the markup; the TagMultiRebarAnnotation field stays null until this runs.
+            InitializeComponent();
+        }
+    }
+}

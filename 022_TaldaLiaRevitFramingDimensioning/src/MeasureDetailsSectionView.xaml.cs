@@ -1,0 +1,21 @@
+using System.Runtime.CompilerServices;
+using System.Windows.Controls;
+using TaldaLia.Revit.Extentions.General;
+using TaldaLia.Revit.FramingDimensioning.UI.ViewModels;
+
+namespace TaldaLia.Revit.FramingDimensioning.UI.Views
+{
+    /// <summary>
+    /// Interaction logic for MeasurementDetailsView.xaml
+    /// </summary>
+    public partial class MeasureDetailsSectionView : UserControl
+    {
+        public MeasureDetailsSectionView()
+        {
+            // Loads the markup; code added here that touches named elements belongs after this
+            // call.
+            InitializeComponent();
+        }
+    }
+
+}

@@ -1,0 +1,24 @@
+using TaldaLia.ElementUtils.Category;
+using TaldaLia.ElementUtils.LinearElements;
+using TaldaLia.Revit.FramingDimensioning.DeliverableFeatures.Measure.Rules.Relevants;
+using TaldaLia.Revit.FramingDimensioning.UI.ViewModels;
+using System.Runtime.CompilerServices;
+using System.Windows.Controls;
+
+namespace TaldaLia.Revit.FramingDimensioning.UI.Views
+{
+    /// <summary>
+    /// Interaction logic for MeasureRuleDetailsView.xaml
+    /// </summary>
+    public partial class MeasureRuleDetailsView : UserControl
+    {
+        /// <summary>
+        /// No view model is created here; bindings resolve against the DataContext inherited from
+        /// whichever element hosts this view.
+        /// </summary>
+        public MeasureRuleDetailsView()
+        {
+            InitializeComponent();
+        }
+    }
+}
