@@ -1,0 +1,82 @@
+// Stand-in for Autodesk Revit's DB API (RevitAPI): a document that holds its elements, and the element and id types.
+using System;
+using System.Collections.Generic;
+
+namespace Autodesk.Revit.DB
+{
+    public class AddInId
+    {
+        public AddInId(Guid val)
+        {
+            Guid = val;
+        }
+
+        public Guid Guid { get; }
+
+        public Guid GetGUID() => Guid;
+    }
+
+    public class ElementId : IEquatable<ElementId>
+    {
+        public static readonly ElementId InvalidElementId = new ElementId(-1L);
+
+        public ElementId(long id)
+        {
+            Value = id;
+        }
+
+        public long Value { get; }
+
+        public bool Equals(ElementId other) => other is not null && other.Value == Value;
+
+        public override bool Equals(object obj) => Equals(obj as ElementId);
+
+        public override int GetHashCode() => Value.GetHashCode();
+
+        public override string ToString() => Value.ToString();
+    }
+
+    public class Document
+    {
+        private readonly List<Element> _elements = new List<Element>();
+
+        internal IEnumerable<Element> Elements => _elements;
+
+        internal ElementId Add(Element element)
+        {
+            _elements.Add(element);
+            return new ElementId(_elements.Count);
+        }
+
+        public Element GetElement(ElementId id) => _elements.Find(e => e.Id.Equals(id));
+    }
+
+    public class Element
+    {
+        public Element(Document document)
+        {
+            Document = document;
+            Id = document.Add(this);
+            UniqueId = Guid.NewGuid().ToString();
+        }
+
+        public Document Document { get; }
+
+        public ElementId Id { get; }
+
+        public string UniqueId { get; }
+    }
+
+    public class ElementSet : IEnumerable<Element>
+    {
+        private readonly List<Element> _elements = new List<Element>();
+
+        public void Insert(Element element) => _elements.Add(element);
+
+        public int Size => _elements.Count;
+
+        public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+}
