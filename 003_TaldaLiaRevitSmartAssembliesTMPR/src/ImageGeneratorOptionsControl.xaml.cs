@@ -1,19 +1,15 @@
-using TaldaLia.Revit.SmartAssemblies.HandrailGenerator;
 using System.Drawing;
 using System.Windows.Controls;
 using Size = System.Drawing.Size;
 using System.Windows;
 using MessageBox = System.Windows.MessageBox;
-using TaldaLia.Wpf.Events;
 using TaldaLia.Common;
 using TaldaLia.Survey;
 using Autodesk.Revit.DB;
 using TaldaLia.Licensing;
 using TaldaLia.DataAnalytics;
 using System.Drawing.Printing;
-using TaldaLia.BusinessLogic;
 using CheckBox = System.Windows.Controls.CheckBox;
-using TaldaLia.Revit.SmartAssemblies.EncasingGenerator;
 using Color = System.Drawing.Color;
 
 namespace TaldaLia.Revit.SmartAssemblies.TMP.Rebars.Options

@@ -17,9 +17,8 @@ namespace TaldaLia.Revit.SmartSheets.Classes
             var difference = OriginalNumberLength - numberS.Length;
             if (difference == 1)
                 return "0";
-            // Any gap of two or more gives exactly two zeros, e.g. width 5, number 7 gives "00".
             if (difference > 1)
-                return "00";
+                return new string('0', difference);
             else
                 return "";
         }

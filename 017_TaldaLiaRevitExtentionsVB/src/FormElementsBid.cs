@@ -2,20 +2,10 @@ using Ac.Mui;
 using TaldaLia.ElementExtentions;
 using TaldaLia.ElementUtils;
 using TaldaLia.Geometry;
-using TaldaLia.MepUtils;
 using TaldaLia.Revit.Extentions;
-using TaldaLia.Revit.UnitUtilities;
 using TaldaLia.Utilities;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Architecture;
-using Autodesk.Revit.DB.Electrical;
-using Autodesk.Revit.DB.ExtensibleStorage;
-using Autodesk.Revit.DB.Mechanical;
 using Autodesk.Revit.UI;
-using Elsehemy.Windows.Forms;
-using Elsehemy.Windows.Forms.Controls;
-using Elsehemy.Windows.Forms.Views;
-using GlobalConstants;
 
 #nullable disable
 namespace TaldaLia.Revit.Extentions.VB

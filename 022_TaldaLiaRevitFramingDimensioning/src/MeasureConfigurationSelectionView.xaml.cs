@@ -1,6 +1,3 @@
-using Ac.Mui.ContentValidation;
-using TaldaLia.Wpf.Controls.Controls.MiniColorPicker;
-using TaldaLia.Wpf.Controls.Utils;
 using System.Windows.Controls;
 
 

@@ -1,7 +1,5 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;
-using TaldaLia.Revit.Extentions.General;
-using TaldaLia.Revit.FramingDimensioning.UI.ViewModels;
 
 namespace TaldaLia.Revit.FramingDimensioning.UI.Views
 {

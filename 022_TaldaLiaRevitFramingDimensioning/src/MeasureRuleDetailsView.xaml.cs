@@ -1,7 +1,3 @@
-using TaldaLia.ElementUtils.Category;
-using TaldaLia.ElementUtils.LinearElements;
-using TaldaLia.Revit.FramingDimensioning.DeliverableFeatures.Measure.Rules.Relevants;
-using TaldaLia.Revit.FramingDimensioning.UI.ViewModels;
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;
 

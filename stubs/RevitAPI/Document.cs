@@ -65,6 +65,8 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; }
 
         public string UniqueId { get; }
+
+        public Location Location { get; protected set; }
     }
 
     public class ElementSet : IEnumerable<Element>

@@ -135,7 +135,9 @@ namespace TaldaLia.Revit.Documentation.Commands
     {
         public override Result Start(UIApplication uiApp)
         {
-            GetVm(true).ManageAssemblies(uiApp);
+            var vm = GetVm(true);
+            vm.MyOpenAsyncView = new OpenAsyncCollapsableSubView(uiApp, vm);
+            vm.ManageAssemblies(uiApp);
             return Result.Succeeded;
         }
     }

@@ -7,6 +7,7 @@ using TaldaLia.Licensing;
 using TaldaLia.Survey.BusinessLogic;
 using TaldaLia.Utilities;
 using TaldaLia.Utilities.AppDomainUtils;
+using AppDomainUtils = TaldaLia.Utilities.AppDomainUtils;
 using TaldaLia.Revit.FramingExtensions4D;
 using TaldaLia.CommonControls.Services;
 using TaldaLia.Revit.FramingExtensions4D.Classes.StartUp;
@@ -46,6 +47,7 @@ namespace TaldaLia.Revit.Documentation.Core
 
         public void Start()
         {
+            if (!CheckCurrentPackageAndSoftware.Check()) return;
             LicencingValidation.StartIfValid(StartProtected, Licenses.CheckForSmartDocumentationLicense);
         }
         public void SetSmartViewsToolSettingsPath()

@@ -23,7 +23,7 @@ namespace TaldaLia.CommonControls.LoadFamilies
         /// <summary>
         /// Items
         /// </summary>
-        public List<MultiSelectItemModel<T>> Items
+        public List<SelectItemModel<T>> Items
         {
             get => _items;
             // Only replacing the whole list raises a change. Adding or removing items in the List
@@ -39,6 +39,6 @@ namespace TaldaLia.CommonControls.LoadFamilies
         /// <summary>
         /// Starts empty, so Items is not null unless null is assigned.
         /// </summary>
-        private List<MultiSelectItemModel<T>> _items = new List<MultiSelectItemModel<T>>();
+        private List<SelectItemModel<T>> _items = new List<SelectItemModel<T>>();
     }
 }

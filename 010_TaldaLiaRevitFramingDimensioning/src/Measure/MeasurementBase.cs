@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using TaldaLia.Geometry.Extensions;
 using TaldaLia.Revit.FramingDimensioning.BusinessLogic.Measure.Enums;
-using TaldaLia.Revit.FramingDimensioning.BusinessLogic.Measure.Utils;
 using Autodesk.Revit.DB;
 
 namespace TaldaLia.Revit.FramingDimensioning.BusinessLogic.Measure;

@@ -1,7 +1,6 @@
 using Ac.Mui;
 using TaldaLia.Revit.Documentation.Core;
 using TaldaLia.Revit.Documentation.Commands;
-using TaldaLia.Revit.Documentation.Commands.AddModifyElements;
 using TaldaLia.Revit.FramingDimensioning.Common.Executors;
 using TaldaLia.Revit.FramingDimensioning.Plugin.Providers;
 using TaldaLia.Revit.FramingDimensioning.Plugin.Starts;

@@ -1,0 +1,7 @@
+namespace TaldaLia.GeometryAnalyzer.Models {
+	/// <summary>
+	/// One cut found in an element's geometry.
+	/// </summary>
+	public class CutInfo {
+	}
+}

@@ -1,0 +1,7 @@
+namespace TaldaLia.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces {
+	/// <summary>
+	/// An element whose geometry has been parsed.
+	/// </summary>
+	public interface IParsedElement {
+	}
+}

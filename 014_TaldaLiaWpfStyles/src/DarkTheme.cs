@@ -1,0 +1,6 @@
+namespace TaldaLia.Wpf.Styles
+{
+    internal class DarkTheme : IThemeResources
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace TaldaLia.Wpf.Styles
+{
+    internal enum ThemeType
+    {
+        Light,
+        Dark
+    }
+}
