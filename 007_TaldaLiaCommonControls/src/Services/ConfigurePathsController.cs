@@ -1,15 +1,16 @@
 using System.IO;
-using System.Xml.Linq;
 
 namespace TaldaLia.CommonControls.Services
 {
     /// <summary>
-    /// Keeps the location of the configuration files in a small settings file in the user's
-    /// settings folder; until one is kept, the initial personal path is kept and returned.
+    /// Keeps the location of the configuration files in a small text file in the user's settings
+    /// folder; until one is kept, the initial personal path is kept and returned. The file is not
+    /// XML, so it does not count as a configuration when the user settings folder lies under the
+    /// configurations location.
     /// </summary>
     public class ConfigurePathsController
     {
-        private const string SettingsFileName = "ConfigurationFilesLocation.xml";
+        private const string SettingsFileName = "ConfigurationFilesLocation.txt";
 
         private string _directoryPath;
         private string _initialPersonalPath;
@@ -36,9 +37,9 @@ namespace TaldaLia.CommonControls.Services
             string settingsFile = Path.Combine(_directoryPath, SettingsFileName);
             if (!File.Exists(settingsFile))
             {
-                new XElement("ActiveLocation", _initialPersonalPath).Save(settingsFile);
+                File.WriteAllText(settingsFile, _initialPersonalPath);
             }
-            return XElement.Load(settingsFile).Value;
+            return File.ReadAllText(settingsFile);
         }
     }
 }
