@@ -12,26 +12,16 @@ namespace Autodesk.Revit.DB
         }
 
         public Guid Guid { get; }
-
-        public Guid GetGUID() => Guid;
     }
 
-    public class ElementId : IEquatable<ElementId>
+    public class ElementId
     {
-        public static readonly ElementId InvalidElementId = new ElementId(-1L);
-
         public ElementId(long id)
         {
             Value = id;
         }
 
         public long Value { get; }
-
-        public bool Equals(ElementId other) => other is not null && other.Value == Value;
-
-        public override bool Equals(object obj) => Equals(obj as ElementId);
-
-        public override int GetHashCode() => Value.GetHashCode();
 
         public override string ToString() => Value.ToString();
     }
@@ -47,8 +37,6 @@ namespace Autodesk.Revit.DB
             _elements.Add(element);
             return new ElementId(_elements.Count);
         }
-
-        public Element GetElement(ElementId id) => _elements.Find(e => e.Id.Equals(id));
     }
 
     public class Element
@@ -69,16 +57,7 @@ namespace Autodesk.Revit.DB
         public Location Location { get; protected set; }
     }
 
-    public class ElementSet : IEnumerable<Element>
+    public class ElementSet
     {
-        private readonly List<Element> _elements = new List<Element>();
-
-        public void Insert(Element element) => _elements.Add(element);
-
-        public int Size => _elements.Count;
-
-        public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
-
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

@@ -72,10 +72,7 @@ namespace Autodesk.Revit.DB
     {
         public Reference(Element element)
         {
-            ElementId = element.Id;
         }
-
-        public ElementId ElementId { get; }
     }
 
     public class ReferenceArray

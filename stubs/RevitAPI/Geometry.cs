@@ -150,16 +150,5 @@ namespace Autodesk.Revit.DB
 
     public class Plane
     {
-        private Plane(XYZ normal, XYZ origin)
-        {
-            Normal = normal;
-            Origin = origin;
-        }
-
-        public static Plane CreateByNormalAndOrigin(XYZ normal, XYZ origin) => new Plane(normal, origin);
-
-        public XYZ Normal { get; }
-
-        public XYZ Origin { get; }
     }
 }

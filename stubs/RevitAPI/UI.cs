@@ -54,19 +54,10 @@ namespace Autodesk.Revit.UI
 
     public static class TaskDialog
     {
-        public static TaskDialogResult Show(string title, string mainInstruction)
+        public static void Show(string title, string mainInstruction)
         {
             Console.WriteLine(title + ": " + mainInstruction);
-            return TaskDialogResult.Close;
         }
-    }
-
-    public enum TaskDialogResult
-    {
-        None = 0,
-        Ok = 1,
-        Cancel = 2,
-        Close = 8
     }
 }
 
@@ -88,10 +79,7 @@ namespace Autodesk.Revit.Attributes
     {
         public RegenerationAttribute(RegenerationOption option)
         {
-            Option = option;
         }
-
-        public RegenerationOption Option { get; }
     }
 
     [AttributeUsage(AttributeTargets.Class, Inherited = false)]
@@ -99,10 +87,7 @@ namespace Autodesk.Revit.Attributes
     {
         public TransactionAttribute(TransactionMode mode)
         {
-            Mode = mode;
         }
-
-        public TransactionMode Mode { get; }
     }
 }
 

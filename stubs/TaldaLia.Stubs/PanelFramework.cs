@@ -23,7 +23,7 @@ namespace TaldaLia.Revit.FramingDimensioning.Common.Executors
     }
 
     /// <summary>
-    /// One menu entry: the action that it runs, its label, its group and its icon.
+    /// One menu entry: the action that it runs, its label and its group.
     /// </summary>
     public class TaskAction
     {
@@ -32,8 +32,6 @@ namespace TaldaLia.Revit.FramingDimensioning.Common.Executors
             Action = action;
             Label = label;
             Group = group;
-            Tooltip = tooltip;
-            ImageUri = imageUri;
         }
 
         public Action<UIApplication> Action { get; }
@@ -41,10 +39,6 @@ namespace TaldaLia.Revit.FramingDimensioning.Common.Executors
         public string Label { get; }
 
         public string Group { get; }
-
-        public CustomTooltip Tooltip { get; }
-
-        public string ImageUri { get; }
     }
 }
 
