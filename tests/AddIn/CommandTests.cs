@@ -32,13 +32,13 @@ namespace TaldaLia.Revit.Documentation.Tests.AddIn
         }
 
         [Theory]
-        [InlineData(typeof(cAssemblyViewsMainView), typeof(AssemblyViewsViewModel), 18)]
-        [InlineData(typeof(cViewsMainView), typeof(ViewsViewModel), 6)]
-        [InlineData(typeof(cPredefinedDimensionsMainView), typeof(PredefinedDimensionsViewModel), 10)]
-        [InlineData(typeof(cQuickDimensionsMainView), typeof(QuickDimensionsViewModel), 9)]
-        [InlineData(typeof(cImagesMainView), typeof(ImagesViewModel), 6)]
-        [InlineData(typeof(cSheetsMainView), typeof(SheetsViewModel), 5)]
-        public void PanelCommand_OpensItsPanelThenClosesIt(Type command, Type viewModel, int entries)
+        [InlineData(typeof(cAssemblyViewsMainView), typeof(AssemblyViewsViewModel), 18, "Assembly Views", "  0 Create Assemblies")]
+        [InlineData(typeof(cViewsMainView), typeof(ViewsViewModel), 6, "Views", "  0 Create Single-Element Views")]
+        [InlineData(typeof(cPredefinedDimensionsMainView), typeof(PredefinedDimensionsViewModel), 10, "Predefined Dimensions", "  0 Dimension Elements in View")]
+        [InlineData(typeof(cQuickDimensionsMainView), typeof(QuickDimensionsViewModel), 9, "Quick Dimensions", "  0 Insert Dimensions")]
+        [InlineData(typeof(cImagesMainView), typeof(ImagesViewModel), 6, "Images", "  0 Create Rebar Images")]
+        [InlineData(typeof(cSheetsMainView), typeof(SheetsViewModel), 5, "Sheets", "  0 Create Shared Parameters")]
+        public void PanelCommand_OpensItsPanelThenClosesIt(Type command, Type viewModel, int entries, string title, string firstEntry)
         {
             bool Disposed() => (bool)viewModel.GetProperty("Disposed").GetValue(null);
 
@@ -47,6 +47,7 @@ namespace TaldaLia.Revit.Documentation.Tests.AddIn
             Assert.False(Disposed());
             Assert.Equal(entries, panel.Length - 1);
             Assert.All(panel.Skip(1), line => Assert.StartsWith("  ", line));
+            Assert.Equal(new[] { title, firstEntry }, panel.Take(2));
 
             Assert.Equal("", _host.Start((ICommandStart)Activator.CreateInstance(command)));
             Assert.Equal(Result.Failed, _host.Core.Result);
