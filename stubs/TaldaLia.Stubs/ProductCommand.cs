@@ -1,7 +1,6 @@
-// Stand-in for what the commands of the suite's other products share: run the settings action, check the licence when asked, print the command's name.
+// Stand-in for what the commands of the suite's other products share: run the settings action, print the command's name.
 using System;
 using Autodesk.Revit.UI;
-using TaldaLia.Licensing;
 
 namespace TaldaLia.Stubs
 {
@@ -16,19 +15,12 @@ namespace TaldaLia.Stubs
         }
 
         /// <summary>
-        /// Runs the settings action, then, behind the licence check when asked, prints "Name started[: detail]".
+        /// Runs the settings action, then prints "Name started[: detail]".
         /// </summary>
-        protected Result Run(Action setSettings = null, bool checkForLicence = false)
+        protected Result Run(Action setSettings = null)
         {
             setSettings?.Invoke();
-            if (checkForLicence)
-            {
-                LicencingValidation.StartIfValid(Report, Licenses.CheckForSmartDocumentationLicense);
-            }
-            else
-            {
-                Report();
-            }
+            Report();
 
             return Result.Succeeded;
         }
@@ -40,15 +32,15 @@ namespace TaldaLia.Stubs
     }
 
     /// <summary>
-    /// Base of the Smart Sheets and Smart Dimensions commands, which check the licence unless told not to.
+    /// Base of the Smart Sheets and Smart Dimensions commands.
     /// </summary>
     public abstract class LicensedCommand : ProductCommand
     {
-        public bool CheckForLicence { get; set; } = true;
+        public bool CheckForLicence { get; set; }
 
         public Result Start(UIApplication uiApp)
         {
-            return Run(null, CheckForLicence);
+            return Run();
         }
     }
 }
