@@ -55,11 +55,8 @@ namespace TaldaLia.Revit.FramingExtensions4D.Classes.StartUp
 {
     public static class FramingStartupUtils
     {
-        public static Document Document { get; private set; }
-
         public static void InitalizeLibraryTypeByMetricImperial(Document document)
         {
-            Document = document;
         }
     }
 }
@@ -116,27 +113,14 @@ namespace TaldaLia.Revit.FramingExtensions4D.Classes.Utils
 
 namespace TaldaLia.Revit.FramingExtensions4D.SortMark.BuisnessLogic.QrBarcode
 {
-    /// <summary>
-    /// Keeps the images folder name and the settings file name that it is given; each derived T keeps its own.
-    /// </summary>
-    public abstract class ImagesLocationSettings<T>
+    public class QrBarcodeManager
     {
-        public static string DefaultFolderNameForQrImages { get; private set; }
-
-        public static string FileLocationFileNameInUserSettings { get; private set; }
-
         public static void SetQrBarcodeDefaultFolderNameForQrImages(string name)
         {
-            DefaultFolderNameForQrImages = name;
         }
 
         public static void SetQrBarcodeFileLocationFileNameInUserSettings(string name)
         {
-            FileLocationFileNameInUserSettings = name;
         }
-    }
-
-    public class QrBarcodeManager : ImagesLocationSettings<QrBarcodeManager>
-    {
     }
 }

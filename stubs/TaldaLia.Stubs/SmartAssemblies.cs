@@ -1,7 +1,6 @@
 // Stand-in for the maker's Smart Assemblies product: its commands, the manage view's model, and the rebar image settings.
 using System;
 using Autodesk.Revit.UI;
-using TaldaLia.Revit.FramingExtensions4D.SortMark.BuisnessLogic.QrBarcode;
 using TaldaLia.Stubs;
 
 namespace TaldaLia.Revit.SmartAssemblies.Commands
@@ -66,7 +65,14 @@ namespace TaldaLia.Revit.SmartAssemblies.Commands.Rebar
 
 namespace TaldaLia.Revit.SmartAssemblies.TMP.Rebars
 {
-    public class RebarImageService : ImagesLocationSettings<RebarImageService>
+    public class RebarImageService
     {
+        public static void SetQrBarcodeDefaultFolderNameForQrImages(string name)
+        {
+        }
+
+        public static void SetQrBarcodeFileLocationFileNameInUserSettings(string name)
+        {
+        }
     }
 }
