@@ -8,10 +8,7 @@ namespace Autodesk.Revit.DB
     {
         public AddInId(Guid val)
         {
-            Guid = val;
         }
-
-        public Guid Guid { get; }
     }
 
     public class ElementId
@@ -43,12 +40,9 @@ namespace Autodesk.Revit.DB
     {
         public Element(Document document)
         {
-            Document = document;
             Id = document.Add(this);
             UniqueId = Guid.NewGuid().ToString();
         }
-
-        public Document Document { get; }
 
         public ElementId Id { get; }
 

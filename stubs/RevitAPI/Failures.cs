@@ -17,10 +17,7 @@ namespace Autodesk.Revit.DB
 
     public enum FailureResolutionType
     {
-        Default,
-        MoveElements,
-        DeleteElements,
-        FixElements
+        Default
     }
 
     public class FailureDefinitionId
