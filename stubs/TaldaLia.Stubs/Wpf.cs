@@ -1,4 +1,4 @@
-// Stand-in for the maker's WPF helper libraries (TaldaLia.Wpf.Extensions, TaldaLia.Wpf.Controls, TaldaLia.Common.UI): bindable base, tooltip data, view-model base, window placement.
+// Stand-in for the maker's WPF helper libraries (TaldaLia.Wpf.Extensions, TaldaLia.Wpf.Controls, TaldaLia.Common.UI): bindable base, tooltip, view-model base, window placement.
 using System;
 using System.ComponentModel;
 using System.Windows;
@@ -22,13 +22,7 @@ namespace TaldaLia.Wpf.Controls.CustomControls.ToolTips
     {
         public CustomTooltip(string header, string detailedContent)
         {
-            Header = header;
-            DetailedContent = detailedContent;
         }
-
-        public string Header { get; }
-
-        public string DetailedContent { get; }
     }
 }
 
