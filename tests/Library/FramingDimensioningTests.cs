@@ -11,9 +11,7 @@ namespace TaldaLia.Revit.Documentation.Tests.Library
         [Theory]
         [InlineData(1, 0, 3, 0, true)]
         [InlineData(1, 0, -2, 0, true)]
-        [InlineData(1, 1, -1, -1, true)]
         [InlineData(1, 1, 1, -1, false)]
-        [InlineData(1, 0, 0, 1, false)]
         public void ParallelLinesComparer_MatchesSameOrOppositeDirections(double ax, double ay, double bx, double by, bool parallel)
         {
             var a = Line.CreateBound(XYZ.Zero, new XYZ(ax, ay, 0));

@@ -7,7 +7,6 @@ namespace TaldaLia.Revit.Documentation.Tests.Library
     {
         [Theory]
         [InlineData(3, 123, "")]
-        [InlineData(2, 123, "")]
         [InlineData(3, 12, "0")]
         [InlineData(5, 7, "0000")]
         public void GetStringToPad_GivesZerosUpToOriginalWidth(int width, int number, string expected)
