@@ -19,10 +19,10 @@ namespace TaldaLia.Revit.Documentation
             {
                 // Reading these members runs the static constructors of CurrentPackage and
                 // CurrentComponent, so a failure there surfaces here as an exception.
-                string CurrentPackageinstalledDefinitionId = CurrentPackage.Package.Definition.Id;
-                string CurrentPackageinstalledPackageId = CurrentPackage.InstalledPackage.Id;
-                string CurrentComponentId = CurrentComponent.Component.Definition.Id;
-                string CurrentComponentInstalledId = CurrentComponent.InstalledComponent.Id;
+                string packageDefinitionId = CurrentPackage.Package.Definition.Id;
+                string installedPackageId = CurrentPackage.InstalledPackage.Id;
+                string componentDefinitionId = CurrentComponent.Component.Definition.Id;
+                string installedComponentId = CurrentComponent.InstalledComponent.Id;
 
 
                 return true;

@@ -17,11 +17,11 @@ namespace TaldaLia.ElementExtentions.StorageClasses
         public InsertedElementDataItem AddItem(Element RelatedElement,
             Element InsertedElement)
         {
-            var ieitem = new InsertedElementDataItem();
-            ieitem.RelatedElement = RelatedElement;
-            ieitem.InsertedElement = InsertedElement;
-            this.AddItem(ieitem);
-            return ieitem;
+            var item = new InsertedElementDataItem();
+            item.RelatedElement = RelatedElement;
+            item.InsertedElement = InsertedElement;
+            this.AddItem(item);
+            return item;
         }
 
         public void AddItem(InsertedElementDataItem item)

@@ -34,8 +34,7 @@ namespace TaldaLia.Revit.Documentation.Commands
                 var openAsyncView = new OpenAsyncCollapsableSubView(uiApp, vm);
                 _viewClose = openAsyncView.Close;
                 vm.MyOpenAsyncView = openAsyncView;
-                var r = openAsyncView.Start(uiApp, vm, true, 0);
-                return r;
+                return openAsyncView.Start(uiApp, vm, true, 0);
             }
             else
             {

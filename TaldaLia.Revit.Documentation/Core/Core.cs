@@ -91,7 +91,7 @@ namespace TaldaLia.Revit.Documentation.Core
             ///SortMark SortMark
             GLOBAL_STATE.FRAME_HOST_TYPE = FrameHostType.SmartDocumentation;
 
-            string mainToolFolder = ConfigurationRepositoryPathUtils.GetFramingToolsMainToolFolder();
+            ConfigurationRepositoryPathUtils.GetFramingToolsMainToolFolder();
 
             AppDomainUtils.ConfigAppDomain.SetValue("ApplicationData_SubProductG29_HACK", null);
         }
@@ -159,9 +159,9 @@ namespace TaldaLia.Revit.Documentation.Core
         {
             Result = Result.Failed;
 
-            var _ = new TaldaLia.Wpf.Styles.WpfStylesPreload();
+            _ = new TaldaLia.Wpf.Styles.WpfStylesPreload();
 
-            var _2 = new TaldaLia.Wpf.Extensions.WpfStylesPreload();
+            _ = new TaldaLia.Wpf.Extensions.WpfStylesPreload();
 
             var dragDropFormat = DragDrop.DataFormat;
 
@@ -194,8 +194,8 @@ namespace TaldaLia.Revit.Documentation.Core
 
             RebarImageService.SetQrBarcodeDefaultFolderNameForQrImages("Images");
             RebarImageService.SetQrBarcodeFileLocationFileNameInUserSettings("ImagesPathSettings.xml");
-            string s0 = LibraryUtilities.GetInstalledLibraryLocation(CurrentComponent.InstalledComponent?.LibraryLocation);
-            AppDomainUtils.ConfigAppDomain.SetValue("PelreLiaRevitBidExtentionsG29.LibraryPathFull", s0);
+            string libraryPathFull = LibraryUtilities.GetInstalledLibraryLocation(CurrentComponent.InstalledComponent?.LibraryLocation);
+            AppDomainUtils.ConfigAppDomain.SetValue("PelreLiaRevitBidExtentionsG29.LibraryPathFull", libraryPathFull);
 
             ConfigurationRepositoryPathUtils.CreateDefaultConfigurationFilesLocationUserSettingsPathXml();
 
@@ -244,13 +244,13 @@ namespace TaldaLia.Revit.Documentation.Core
             string environmentApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
             string productName = TaldaLia.Revit.Documentation.Properties.Resources.ApplicationData_ProductG29;
-            string subProductBo = TaldaLia.Revit.Documentation.Properties.Resources.ApplicationData_SubProductG29;
+            string subProductName = TaldaLia.Revit.Documentation.Properties.Resources.ApplicationData_SubProductG29;
 
-            string sourceLocationDefault = Path.Combine(environmentApplicationData, productName, subProductBo);
+            string sourceLocationDefault = Path.Combine(environmentApplicationData, productName, subProductName);
             AppDomainUtils.ConfigAppDomain.SetValue("ApplicationData_SubProductG29_HACK", sourceLocationDefault);
 
 
-            AppDomainUtils.ConfigAppDomain.SetValue("PelreLiaRevitBidExtentionsG29.ComponentDisplayName", subProductBo);
+            AppDomainUtils.ConfigAppDomain.SetValue("PelreLiaRevitBidExtentionsG29.ComponentDisplayName", subProductName);
 
             string componentDisplayName = AppDomainUtils.ConfigAppDomain.GetComponentDisplayName();
             string userSettingsFolderName = componentDisplayName + " User Settings";

@@ -8,25 +8,22 @@ public class CantReplaceWarningSwallower : IFailuresPreprocessor
 {
     public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
     {
-        var failResolustions = new List<FailureResolutionType>();
-        var failMsgs = new  List<FailureMessageAccessor>();
-        IList<FailureMessageAccessor> fments = failuresAccessor.GetFailureMessages();
-        string transName = failuresAccessor.GetTransactionName();
+        IList<FailureMessageAccessor> failureMessages = failuresAccessor.GetFailureMessages();
 
-        foreach (FailureMessageAccessor pFme in fments)
+        foreach (FailureMessageAccessor failureMessage in failureMessages)
         {
-            int numAttemptedRests = failuresAccessor.GetAttemptedResolutionTypes(pFme).Count;
+            int attemptedResolutionCount = failuresAccessor.GetAttemptedResolutionTypes(failureMessage).Count;
 
             // Three or more attempted resolutions on any message means fixes keep failing, so the
             // loop stops and the whole transaction is rolled back.
-            if (numAttemptedRests >= 3)
+            if (attemptedResolutionCount >= 3)
             {
                 TaskDialog.Show("Error", "Cannot resolve failures - transaction will be rolled back.");
                 return FailureProcessingResult.ProceedWithRollBack;
             }
 
             // A type-creation failure rolls back without any dialog.
-            if (pFme.GetFailureDefinitionId()
+            if (failureMessage.GetFailureDefinitionId()
                 == BuiltInFailures.FamilyFailures.CannotMakeTypeCB)
             {
                 return FailureProcessingResult.ProceedWithRollBack;

@@ -10,11 +10,11 @@ public partial class FormCategoryShowDataForm : Form
 	/// Only forwards to GetWallEndsOrConnectingWallsOuterFaces, passing dimensionElements by ref so
 	/// found references land in the caller's list.
 	/// </summary>
-	private void TryDoSomething(Wall theOneWall, List<Wall> joinedWalls, DimensionedElement dimTheOneWall, XYZ oneStart,
+	private void AddWallEndsOrConnectingWallsOuterFaces(Wall wall, List<Wall> joinedWalls, DimensionedElement dimWall, XYZ start,
 		List<DimensionedElement> dimensionElements,
-		Line myLine, XYZ oneEnd, List<Wall> masterWalls)
+		Line line, XYZ end, List<Wall> masterWalls)
 	{
-		GetWallEndsOrConnectingWallsOuterFaces(theOneWall, joinedWalls, dimTheOneWall, ref dimensionElements,
-			myLine, oneStart, oneEnd, masterWalls);
+		GetWallEndsOrConnectingWallsOuterFaces(wall, joinedWalls, dimWall, ref dimensionElements,
+			line, start, end, masterWalls);
 	}
 }

@@ -13,8 +13,8 @@ namespace TaldaLia.Revit.SmartSheets.Classes
         /// </summary>
         public string GetStringToPad( int number)
         {
-            var numberS = number.ToString();
-            var difference = OriginalNumberLength - numberS.Length;
+            var numberText = number.ToString();
+            var difference = OriginalNumberLength - numberText.Length;
             if (difference == 1)
                 return "0";
             if (difference > 1)

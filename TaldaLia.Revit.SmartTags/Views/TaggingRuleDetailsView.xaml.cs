@@ -4,7 +4,7 @@ using System.Windows.Controls;
 namespace TaldaLia.Revit.SmartTags.Views
 {
     /// <summary>
-    /// Interaction logic for TaggingDetailsView.xaml
+    /// Interaction logic for TaggingRuleDetailsView.xaml
     /// </summary>
     public partial class TaggingRuleDetailsView : UserControl
     {

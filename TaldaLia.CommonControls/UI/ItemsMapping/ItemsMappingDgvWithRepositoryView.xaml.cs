@@ -20,8 +20,8 @@ namespace TaldaLia.CommonControls.UI.ItemsMapping
             Preloader.Load();
             InitializeComponent();
             this._setlocationByMouse = setlocationByMouse;
-            this.Loaded += new RoutedEventHandler(this.OptionsMainView_Loaded);
-            this.Closed += new EventHandler(this.OptionsMainView_Closed);
+            this.Loaded += this.OptionsMainView_Loaded;
+            this.Closed += this.OptionsMainView_Closed;
         }
 
         private void OptionsMainView_Loaded(object sender, RoutedEventArgs e)
@@ -31,17 +31,17 @@ namespace TaldaLia.CommonControls.UI.ItemsMapping
             (this.DataContext as ViewModelBase)?.ViewLoaded();
         }
 
-        public void CloseView(bool b)
+        public void CloseView(bool dialogResult)
         {
             try
             {
                 // Throws unless the window was shown with ShowDialog; the catch then skips Close.
-                this.DialogResult = new bool?(b);
+                this.DialogResult = dialogResult;
                 if (this.DataContext is ViewModelBase viewModel)
-                    viewModel.Close -= new Action<bool>(this.CloseView);
+                    viewModel.Close -= this.CloseView;
                 // The view model handler is already removed above, so this handler is detached to
                 // avoid repeating it.
-                this.Closed -= new EventHandler(this.OptionsMainView_Closed);
+                this.Closed -= this.OptionsMainView_Closed;
                 this.Close();
             }
             catch
@@ -55,7 +55,7 @@ namespace TaldaLia.CommonControls.UI.ItemsMapping
         private void OptionsMainView_Closed(object sender, EventArgs e)
         {
             if (this.DataContext is ViewModelBase viewModel)
-                viewModel.Close -= new Action<bool>(this.CloseView);
+                viewModel.Close -= this.CloseView;
         }
     }
 }

@@ -88,7 +88,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
         /// </summary>
         public void CreateAssemblies(UIApplication uiApp)
         {
-            Result result = new cCreateAssembly().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cCreateAssembly().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         /// <summary>
@@ -101,27 +101,27 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
 
         public void UpdateAssemblies(UIApplication uiApp)
         {
-            Result result = new cUpdateAssembly().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cUpdateAssembly().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
         
         public void UpdateAssembliesPartially(UIApplication uiApp)
         {
-            Result result = new cUpdateAssembliesPartially().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cUpdateAssembliesPartially().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
         
         public void UpdateBySDC(UIApplication uiApp)
         {
-            Result result = new cUpdateByDefaultConfiguration().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cUpdateByDefaultConfiguration().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
         
         public void RecalculateAssemblies(UIApplication uiApp)
         {
-            Result result = new cUpdateRecalculate().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cUpdateRecalculate().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void AutoCreateAssemblies(UIApplication uiApp)
         {
-            Result result = new cAutoCreateAssembly().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cAutoCreateAssembly().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
         /// <summary>
         /// Opens the manage view only when no ManageAssembliesAsyncVM is open, which prevents a
@@ -132,28 +132,28 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
             if (ManageAssembliesAsyncVM.Disposed)
             {
                 var newVM = new ManageAssembliesAsyncVM(uiApp);
-                var result = MyOpenAsyncView.Start(uiApp, newVM);
+                MyOpenAsyncView.Start(uiApp, newVM);
             }
         }
 
         public void ModifySDCByInstance(UIApplication uiApp)
         {
-            Result result = new cModifyByInstance().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cModifyByInstance().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void SaveSDCFromAssembly(UIApplication uiApp)
         {
-            Result result = new cSaveConfigurationFromAssembly().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cSaveConfigurationFromAssembly().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void EditConfiguration(UIApplication uiApp)
         {
-            Result result = new cOpenAssInstanceConfig().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cOpenAssInstanceConfig().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void ChangeConfiguration(UIApplication uiApp)
         {
-            Result result = new cChangeWDCTo().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cChangeWDCTo().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void Disassemble(UIApplication uiApp)
@@ -163,27 +163,27 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
 
         public void OpenSheetForSelectedAssembly(UIApplication uiApp)
         {
-            Result result = new cOpenAssemblySheetView().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cOpenAssemblySheetView().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void cTemplateProjectLocation(UIApplication uiApp)
         {
-            Result result = new cRevitTemplateFilePathConfiguration().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cRevitTemplateFilePathConfiguration().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void cTransferStandards(UIApplication uiApp)
         {
-            Result result = new cTransferProjectStandarts().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cTransferProjectStandarts().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void cTransferAnnotations(UIApplication uiApp)
         {
-            Result result = new cLoadAnnotationSymbols().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cLoadAnnotationSymbols().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void cDynamicAssembliesUpdate(UIApplication uiApp)
         {
-            Result result = new cShowToolConfig().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cShowToolConfig().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
         #endregion
     }

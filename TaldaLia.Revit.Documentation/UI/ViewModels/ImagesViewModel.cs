@@ -58,7 +58,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
 
         public void CreateRebarImages(UIApplication uiApp)
         {
-            Result result = new cGenerateProjectRebarImages().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cGenerateProjectRebarImages().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void RebarImageConfiguration(UIApplication uiApp)
@@ -68,12 +68,12 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
 
         public void RebarImagesForSelected(UIApplication uiApp)
         {
-            Result result = new cGenerateSelectedRebarImage().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cGenerateSelectedRebarImage().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         public void RebarImagesByHost(UIApplication uiApp)
         {
-            Result result = new cGenerateHostRebarImages().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
+            new cGenerateHostRebarImages().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSmartAssembliesToolSettingsPath);
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
         /// </summary>
         public void QRBarcodeGenerator(UIApplication uiApp)
         {
-            Result result = new TaldaLia.Revit.SortMark.Commands.cQrBarcodeGenerator().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSortMarkToolSettingsPath);
+            new TaldaLia.Revit.SortMark.Commands.cQrBarcodeGenerator().Start(uiApp, _framingSettingsPathsInjectorCLT.SetSortMarkToolSettingsPath);
         }
 
         public void ImagesSaveLocation(UIApplication uiApp)

@@ -146,7 +146,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
 			var commandStart = new ModifyDimensions(_smartDimensionsConfigurationPath);
 			commandStart.SetActionExecutor(_actionExecutor);
 
-			var result = commandStart.Start(uiApp);
+			commandStart.Start(uiApp);
 		}
 
 		public void DimensionSelectedElements(UIApplication uiApp)

@@ -65,7 +65,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
 			_framingSettingsPathsInjectorCLT.SetSmartSheetsToolSettingsPath();
 
 			var commandStart = new TaldaLia.Revit.SmartDimensions.Commands.InsertDimension() { CheckForLicence = false};
-			var result = commandStart.Start(uiApp);
+			commandStart.Start(uiApp);
 		}
 
 		public void QuickDimensioningConfiguration(UIApplication uiApp)
@@ -73,7 +73,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
 			_framingSettingsPathsInjectorCLT.SetSmartSheetsToolSettingsPath();
 
 			var commandStart = new TaldaLia.Revit.SmartDimensions.Commands.SmartDimensions() { CheckForLicence = false };
-			var result = commandStart.Start(uiApp);
+			commandStart.Start(uiApp);
 		}
 
 		public void DimensionLevels(UIApplication uiApp)
@@ -81,7 +81,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
 			_framingSettingsPathsInjectorCLT.SetSmartSheetsToolSettingsPath();
 
 			var commandStart = new TaldaLia.Revit.SmartDimensions.Commands.DimensionLevels() { CheckForLicence = false };
-			var result = commandStart.Start(uiApp); ;
+			commandStart.Start(uiApp);
 		}
 
 		public void PreselectedWallDimensioning(UIApplication uiApp)
@@ -89,7 +89,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
 			_framingSettingsPathsInjectorCLT.SetSmartSheetsToolSettingsPath();
 
 			var commandStart = new TaldaLia.Revit.SmartDimensions.Commands.PreselectedWallsDimensioning() { CheckForLicence = false };
-			var result = commandStart.Start(uiApp);
+			commandStart.Start(uiApp);
 		}
 
 		public void WallDimensionConfiguration(UIApplication uiApp)
@@ -97,7 +97,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
 			_framingSettingsPathsInjectorCLT.SetSmartSheetsToolSettingsPath();
 
 			var commandStart = new TaldaLia.Revit.SmartDimensions.Commands.CommandPreselectedWallsDimensioningConfiguration() { CheckForLicence = false };
-			var result = commandStart.Start(uiApp);
+			commandStart.Start(uiApp);
 		}
 
 		public void AutoSelectWallsUsingConfigurationParameters(UIApplication uiApp)
@@ -105,7 +105,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
 			_framingSettingsPathsInjectorCLT.SetSmartSheetsToolSettingsPath();
 
 			var commandStart = new TaldaLia.Revit.SmartDimensions.Commands.CommandSameOrientationDimensioning() { CheckForLicence = false };
-			var result = commandStart.Start(uiApp);
+			commandStart.Start(uiApp);
 		}
 
 		public void JoinDimensions(UIApplication uiApp)
@@ -113,7 +113,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
 			_framingSettingsPathsInjectorCLT.SetSmartSheetsToolSettingsPath();
 
 			var commandStart = new TaldaLia.Revit.SmartDimensions.Commands.CommandJoinDimensions() { CheckForLicence = false };
-			var result = commandStart.Start(uiApp);
+			commandStart.Start(uiApp);
 		}
 
 		public void ChangeDimensionOffsetFromWall(UIApplication uiApp)
@@ -121,7 +121,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
 			_framingSettingsPathsInjectorCLT.SetSmartSheetsToolSettingsPath();
 
 			var commandStart = new TaldaLia.Revit.SmartDimensions.Commands.CommandChangeDimensionOffset() { CheckForLicence = false };
-			var result = commandStart.Start(uiApp);
+			commandStart.Start(uiApp);
 		}
 
 		public void ChangeDimensionOffsetFromDimension(UIApplication uiApp)
@@ -129,7 +129,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
 			_framingSettingsPathsInjectorCLT.SetSmartSheetsToolSettingsPath();
 
 			var commandStart = new TaldaLia.Revit.SmartDimensions.Commands.ChangeDimensionOffsetFromDimension() { CheckForLicence = false };
-			var result = commandStart.Start(uiApp);
+			commandStart.Start(uiApp);
 		}
 
 		#endregion

@@ -102,7 +102,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
             _framingSettingsPathsInjectorCLT.SetSmartSheetsToolSettingsPath();
 
             var cmd = new CommandCreateParameters { CheckForLicence = false };
-			var result = cmd.Start(uiApp);
+			cmd.Start(uiApp);
 		}
 
         public void ManageSheets(UIApplication uiApp)
@@ -110,7 +110,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
             _framingSettingsPathsInjectorCLT.SetSmartSheetsToolSettingsPath();
 
             var cmd = new cManageSheets { CheckForLicence = false };
-            var result = cmd.Start(uiApp);
+            cmd.Start(uiApp);
         }
 
         public void ManageViewports(UIApplication uiApp)
@@ -118,7 +118,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
             _framingSettingsPathsInjectorCLT.SetSmartSheetsToolSettingsPath();
 
             var cmd = new cViewports { CheckForLicence = false };
-            var result = cmd.Start(uiApp);
+            cmd.Start(uiApp);
         }
 
         public void DistributeViewsOnSheet(UIApplication uiApp)
@@ -126,7 +126,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
             _framingSettingsPathsInjectorCLT.SetCommonToolSettings();
 
             var cmd = new cPlaceSheet();
-            var result = cmd.Start(uiApp);
+            cmd.Start(uiApp);
         }
 
         public void DistributeViewsOnSheetConfiguration(UIApplication uiApp)

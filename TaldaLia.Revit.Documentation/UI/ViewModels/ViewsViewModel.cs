@@ -118,7 +118,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
             _framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
 
             var cmd = new SmartViewsGenerate(false);
-            var result = cmd.Start(uiApp);
+            cmd.Start(uiApp);
         }
 
         public void CreateMultiElementViews(UIApplication uiApp)
@@ -126,7 +126,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
             _framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
 
             var cmd = new SmartViewsGenerate(true);
-            var result = cmd.Start(uiApp);
+            cmd.Start(uiApp);
         }
 
         public void ViewsConfiguration(UIApplication uiApp)
@@ -140,14 +140,14 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
             _framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
 
             var cmd = new SmartViewsUpdate(false);
-            var result = cmd.Start(uiApp);
+            cmd.Start(uiApp);
         }
         public void UpdateMultiElementViews(UIApplication uiApp)
         {
             _framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
 
             var cmd = new SmartViewsUpdate(true);
-            var result = cmd.Start(uiApp);
+            cmd.Start(uiApp);
         }
 
         public void DeleteSingleElementViews(UIApplication uiApp)
@@ -155,7 +155,7 @@ namespace TaldaLia.Revit.Documentation.UI.ViewModels
             _framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
 
             var cmd = new cDeleteViews();
-            var result = cmd.Start(uiApp);
+            cmd.Start(uiApp);
         }
 
         #endregion

@@ -2,10 +2,10 @@ namespace TaldaLia.Revit.Extentions.Common.Controls
 {
     public class ListViewItemSorterForDefaultIndexes : System.Collections.Generic.IComparer<ListViewFieldsOrderListClass>
     {
-        public int Compare(ListViewFieldsOrderListClass index1, ListViewFieldsOrderListClass index2)
+        public int Compare(ListViewFieldsOrderListClass entry1, ListViewFieldsOrderListClass entry2)
         {
             // Orders by original position only; a null entry throws.
-            return index1.defaultIndex.CompareTo(index2.defaultIndex);
+            return entry1.defaultIndex.CompareTo(entry2.defaultIndex);
         }
     }
 }

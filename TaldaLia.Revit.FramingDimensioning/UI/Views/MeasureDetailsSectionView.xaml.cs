@@ -4,7 +4,7 @@ using System.Windows.Controls;
 namespace TaldaLia.Revit.FramingDimensioning.UI.Views
 {
     /// <summary>
-    /// Interaction logic for MeasurementDetailsView.xaml
+    /// Interaction logic for MeasureDetailsSectionView.xaml
     /// </summary>
     public partial class MeasureDetailsSectionView : UserControl
     {
