@@ -66,18 +66,14 @@ namespace Autodesk.Revit.DB
 
     public class FailuresAccessor
     {
-        private readonly string _transactionName;
         private readonly IList<FailureMessageAccessor> _failureMessages;
 
-        public FailuresAccessor(string transactionName, params FailureMessageAccessor[] failureMessages)
+        public FailuresAccessor(params FailureMessageAccessor[] failureMessages)
         {
-            _transactionName = transactionName;
             _failureMessages = failureMessages;
         }
 
         public IList<FailureMessageAccessor> GetFailureMessages() => _failureMessages;
-
-        public string GetTransactionName() => _transactionName;
 
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor failureMessage) => failureMessage.AttemptedResolutionTypes;
     }

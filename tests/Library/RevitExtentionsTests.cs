@@ -46,7 +46,7 @@ namespace TaldaLia.Revit.Documentation.Tests.Library
         public void CantReplaceWarningSwallower_RollsBackOnRepeatedOrTypeFailures(int attempts, bool typeFailure, FailureProcessingResult expected, string dialog)
         {
             var id = typeFailure ? BuiltInFailures.FamilyFailures.CannotMakeTypeCB : new FailureDefinitionId(Guid.NewGuid());
-            var accessor = new FailuresAccessor("t",
+            var accessor = new FailuresAccessor(
                 new FailureMessageAccessor(new FailureDefinitionId(Guid.NewGuid())),
                 new FailureMessageAccessor(id, new FailureResolutionType[attempts]));
             var output = new StringWriter();
